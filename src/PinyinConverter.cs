@@ -5,6 +5,8 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Text;
+using ICU4N.Text;
 
 namespace PinyinTools
 {
@@ -14,6 +16,10 @@ namespace PinyinTools
         public static String[] Initials;
         static bool initialized = false;
         static Dictionary<Int32, String[]> pinyinTable;
+        // 字库表: GB2312一级汉字按拼音排序, 每段的起始编码及其声母
+        static Int32[] gbCodes = { 0xB0A1, 0xB0C5, 0xB2C1, 0xB2E5, 0xB4C3, 0xB4EE, 0xB6EA, 0xB7A2, 0xB8C1, 0xB9FE, 0xBBF7, 0xBFA6, 0xC0AC, 0xC2E8, 0xC4C3, 0xC5B6, 0xC5BE, 0xC6DA, 0xC8BB, 0xC8F6, 0xC9AF, 0xCBB9, 0xCBFA, 0xCDDA, 0xCEF4, 0xD1B9, 0xD4D1, 0xD4FA, 0xD7C8 };
+        static String[] gbInitials = { "a", "b", "c", "ch", "c", "d", "e", "f", "g", "h", "j", "k", "l", "m", "n", "o", "p", "q", "r", "s", "sh", "s", "t", "w", "x", "y", "z", "zh", "z" };
+        static Encoding gb2312;
         // <Summary>
         // 初始化静态成员变量
         private static void Initialize()
@@ -45,6 +51,17 @@ namespace PinyinTools
             Initials[17] = "z";
             Initials[18] = "c";
             Initials[19] = "s";
+
+            // 读音表: 常用汉字的读音
+            pinyinTable = new Dictionary<Int32, String[]>();
+            Transliterator hanLatin = Transliterator.GetInstance("Han-Latin; Latin-ASCII");
+            for (Int32 code = 0x4E00; code <= 0x9FA5; code++)
+            {
+                pinyinTable[code] = new String[] { hanLatin.Transliterate(((Char)code).ToString()) };
+            }
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+            gb2312 = Encoding.GetEncoding("gb2312");
+            initialized = true;
         }
 
         // <Summary>
@@ -56,7 +73,43 @@ namespace PinyinTools
         // <returns>拼音</returns>
         public static String ToPinyin(String hzString, int nLen = 0, bool bSound = true)
         {
-            return "";
+            if (!initialized)
+            {
+                Initialize();
+            }
+            if (nLen <= 0 || nLen > hzString.Length)
+            {
+                nLen = hzString.Length;
+            }
+            StringBuilder result = new StringBuilder();
+            for (int i = 0; i < nLen; i++)
+            {
+                String pinyin = null;
+                String[] sounds;
+                if (!bSound)
+                {
+                    Byte[] gb = gb2312.GetBytes(hzString.Substring(i, 1));
+                    Int32 code = gb.Length == 2 ? gb[0] << 8 | gb[1] : 0;
+                    Int32 n = Array.FindLastIndex(gbCodes, c => c <= code);
+                    if (n >= 0 && code <= 0xD7F9)
+                    {
+                        pinyin = gbInitials[n];
+                    }
+                }
+                else if (pinyinTable.TryGetValue(hzString[i], out sounds))
+                {
+                    pinyin = sounds[0];
+                }
+                if (pinyin == null)
+                {
+                    result.Append(hzString[i]);
+                    continue;
+                }
+                // 按下标顺序找声母, 没有声母时取首字母
+                String initial = Array.Find(Initials, s => pinyin.StartsWith(s));
+                result.Append(initial ?? pinyin.Substring(0, 1));
+            }
+            return result.ToString();
         }
     }
 }

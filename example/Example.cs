@@ -1,0 +1,7 @@
+#:project ../src
+using PinyinTools;
+
+foreach (String text in args)
+{
+    Console.WriteLine(PinyinConverter.ToPinyin(text) + " " + PinyinConverter.ToPinyin(text, 0, false));
+}
